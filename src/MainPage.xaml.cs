@@ -1,3 +1,4 @@
+using LottoNumbers.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -10,6 +11,7 @@ namespace LottoNumbers.Views
         {
             // Builds the XAML view; bindings stay empty until a BindingContext is set.
             InitializeComponent();
+            BindingContext = new MainPageViewModel(Navigation);
         }
     }
 }

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace LottoNumbers.Models
+{
+    public class LottoNumber
+    {
+        public int Number { get; set; }
+
+        public Color BallColor { get; set; }
+    }
+}
